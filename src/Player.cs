@@ -19,6 +19,12 @@ public class Player : MonoBehaviour
     public TextMeshProUGUI runTimeText;
     public Image dashUi;
     public float runTime = 0;
+
+    void Update()
+    {
+        runTime += Time.deltaTime;
+    }
+
     public void EndRun()
     {
         
